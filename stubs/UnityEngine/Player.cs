@@ -6,6 +6,13 @@ namespace UnityEngine
 {
     public static class Player
     {
+        // Opens an empty scene of that name, as the editor does before it fills it.
+        public static void Open(string sceneName)
+        {
+            SceneManager.LoadScene(sceneName);
+            SceneManager.EndFrame();
+        }
+
         public static void Frame(float deltaTime)
         {
             Time.deltaTime = deltaTime;
