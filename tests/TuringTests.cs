@@ -55,6 +55,8 @@ public class TuringTests
         Assert.Equal("0", Play.Text("C1"));
         Assert.Equal("0", Play.Text("CM"));
         Assert.Equal(0f, GameObject.Find("Needle").transform.position.x);
+        Play.Run("frames 1");
+        Assert.Equal(1, GameObject.Find("tape").transform.childCount);
         RunUntilHalt();
         AssertBusyBeaver4Result();
     }
