@@ -1,31 +1,29 @@
 // The scenes, built as the Unity editor holds them, with the names that the scripts look up.
+using System;
+using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
 public static class Scenes
 {
+    static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>
+    {
+        ["turing"] = Turing,
+        ["graph"] = Graph,
+        ["fly"] = Fly,
+    };
+
     // Opens the scene anew, with no key held and the mouse at 0, 0.
     public static bool Load(string scene)
     {
-        if (scene != "turing" && scene != "graph" && scene != "fly")
+        if (!builders.TryGetValue(scene, out Action build))
         {
             return false;
         }
         Player.Open(scene);
         Input.Hold();
         Input.mousePosition = new Vector3();
-        if (scene == "turing")
-        {
-            Turing();
-        }
-        else if (scene == "graph")
-        {
-            Graph();
-        }
-        else
-        {
-            Fly();
-        }
+        build();
         return true;
     }
 
