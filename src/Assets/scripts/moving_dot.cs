@@ -23,9 +23,9 @@ public class moving_dot : MonoBehaviour
 
     // extended math
 
-    private int fact(int x)
+    private float fact(int x)
     {
-        int res = 1;
+        float res = 1;
         for (int i = 2; i <= x; i++)
             res *= i;
         return res;
