@@ -124,7 +124,7 @@ public class Needle : MonoBehaviour
                 if (input == 1)
                 {
                     Quaternion q = Quaternion.Euler(new Vector3(0f, 180f, 0f));
-                    _ = Instantiate(tape1, transform.position, q, parent);
+                    Instantiate(tape1, transform.position, q, parent);
                 }
                 else if (input == 0)
                 {
@@ -145,7 +145,7 @@ public class Needle : MonoBehaviour
                 if (input == 1)
                 {
                     Quaternion q = Quaternion.Euler(new Vector3(0f, 180f, 0f));
-                    _ = Instantiate(tape1, transform.position, q, parent);
+                    Instantiate(tape1, transform.position, q, parent);
                 }
                 else if (input == 0)
                 {
@@ -184,7 +184,7 @@ public class Needle : MonoBehaviour
                 write = cards[state, read, 0];
                 if (read != write)
                 {
-                    _ = tape(needle_pos, 'w', write);
+                    tape(needle_pos, 'w', write);
 
                     if (write == 0)
                     {
